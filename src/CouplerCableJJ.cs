@@ -1,0 +1,13 @@
+using IXRANEX.Managed;
+using IXRANEX.Managed.DAFUL;
+using IXRANEX.Managed.DAFUL.Constraints;
+
+namespace IXRANEX.Managed.DAFUL.Builder.Constraints
+{
+	/// <summary>
+	/// Two-joint cable coupler that adds nothing to the shared base build checks.
+	/// </summary>
+	public class CouplerCableJJ : Coupler<CouplerCable, PropertyCouplerCable>
+	{
+	}
+}

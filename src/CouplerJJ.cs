@@ -1,0 +1,43 @@
+using IXRANEX.Managed;
+using IXRANEX.Managed.DAFUL.Constraints;
+
+namespace IXRANEX.Managed.DAFUL.Builder.Constraints
+{
+	/// <summary>
+	/// Two-joint coupler that sets the joint count and one motion type per joint.
+	/// </summary>
+	public class CouplerJJ : Coupler<Coupler, PropertyCoupler>
+	{
+		protected override bool OnPostBuild(ObjectBase obCreated, Document doc)
+		{
+			// The base mirror check and joint type codes must be in place before the motion types
+			// read JointType1 and JointType2.
+			if (!base.OnPostBuild(obCreated, doc))
+			{
+				return false;
+			}
+			Coupler coupler = (Coupler)(object)obCreated;
+			// Fixes the count at 2 so that only Joint1 and Joint2 are read.
+			coupler.NumOfJoint = 2;
+			// Each joint's motion type is either ANGLE or DISTANCE, chosen from the string form of
+			// that joint's type value.
+			if ("Revolute" == ((CouplerBase<PropertyCoupler>)coupler).JointType1.ToString())
+			{
+				((PropertyCouplerBase)((Entity<PropertyCoupler>)coupler).Property).MotionType1 = PropertyCouplerBase.MotionType.ANGLE;
+			}
+			else
+			{
+				((PropertyCouplerBase)((Entity<PropertyCoupler>)coupler).Property).MotionType1 = PropertyCouplerBase.MotionType.DISTANCE;
+			}
+			if ("Revolute" == ((CouplerBase<PropertyCoupler>)coupler).JointType2.ToString())
+			{
+				((PropertyCouplerBase)((Entity<PropertyCoupler>)coupler).Property).MotionType2 = PropertyCouplerBase.MotionType.ANGLE;
+			}
+			else
+			{
+				((PropertyCouplerBase)((Entity<PropertyCoupler>)coupler).Property).MotionType2 = PropertyCouplerBase.MotionType.DISTANCE;
+			}
+			return true;
+		}
+	}
+}

@@ -1,0 +1,114 @@
+using IXRANEX.Managed;
+using IXRANEX.Managed.DAFUL;
+using IXRANEX.Managed.DAFUL.Constraints;
+using IXRANEX.Managed.Utility;
+
+namespace IXRANEX.Managed.DAFUL.Builder.Constraints
+{
+	/// <summary>
+	/// Three-joint coupler whose third joint pick sits at Parameters 2.
+	/// </summary>
+	public class CouplerJJJ : Coupler<Coupler, PropertyCoupler>
+	{
+		private ObjectBase CurrentJoint3
+		{
+			get
+			{
+				// Precondition: at least three parameters, the third a PickedObject.
+				return ((PickedObject)Parameters[2]).Object;
+			}
+		}
+
+		protected override bool OnPostBuild(ObjectBase obCreated, Document doc)
+		{
+			// Same mirror rule as the base, here applied to all three joints. The base check then
+			// runs again on joints 1 and 2 alone. So on the RIGHT side, a build whose only ":L"
+			// name is on joint 3 passes here but is rejected by the base.
+			if (base.CurrentSymmetric != 0)
+			{
+				if (base.CurrentSymmetric == SymmetricType.RIGHT)
+				{
+					if (((INamed)(object)CurrentJoint1).Name.Contains(":R") || ((INamed)(object)CurrentJoint2).Name.Contains(":R") || ((INamed)(object)CurrentJoint3).Name.Contains(":R"))
+					{
+						base.ErrorMessage = Resource.GetText("ID_INFORM_CouplerOnPostBuild");
+						return false;
+					}
+					if (!((INamed)(object)CurrentJoint1).Name.Contains(":L") && !((INamed)(object)CurrentJoint2).Name.Contains(":L") && !((INamed)(object)CurrentJoint3).Name.Contains(":L"))
+					{
+						base.ErrorMessage = Resource.GetText("ID_INFORM_CouplerOnPostBuild");
+						return false;
+					}
+				}
+				else
+				{
+					if (((INamed)(object)CurrentJoint1).Name.Contains(":L") || ((INamed)(object)CurrentJoint2).Name.Contains(":L") || ((INamed)(object)CurrentJoint3).Name.Contains(":L"))
+					{
+						base.ErrorMessage = Resource.GetText("ID_INFORM_CouplerOnPostBuild");
+						return false;
+					}
+					if (!((INamed)(object)CurrentJoint1).Name.Contains(":R") && !((INamed)(object)CurrentJoint2).Name.Contains(":R") && !((INamed)(object)CurrentJoint3).Name.Contains(":R"))
+					{
+						base.ErrorMessage = Resource.GetText("ID_INFORM_CouplerOnPostBuild");
+						return false;
+					}
+				}
+			}
+			// The base stores Joint1, Joint2 and their type codes; this class adds only the third.
+			if (!base.OnPostBuild(obCreated, doc))
+			{
+				return false;
+			}
+			Coupler coupler = (Coupler)(object)obCreated;
+			ICouplerComponent component3 = CurrentJoint3 as ICouplerComponent;
+			// Third joint's kind code uses the same mapping as the base: Revolute 1, Prismatic 2,
+			// Screw 3, other 0.
+			if (JointType.Revolute == component3.GetJointType())
+			{
+				coupler.JointType3 = 1;
+			}
+			else if (JointType.Prismatic == component3.GetJointType())
+			{
+				coupler.JointType3 = 2;
+			}
+			else if (JointType.Screw == component3.GetJointType())
+			{
+				coupler.JointType3 = 3;
+			}
+			else
+			{
+				coupler.JointType3 = 0;
+			}
+			coupler.Joint3 = CurrentJoint3;
+			// Count is set to 3 only after Joint3 is stored, so a coupler never reports three
+			// joints while missing the third.
+			coupler.NumOfJoint = 3;
+			// Motion types for all three joints follow the same string test as the two-joint
+			// builder.
+			if ("Revolute" == ((CouplerBase<PropertyCoupler>)coupler).JointType1.ToString())
+			{
+				((PropertyCouplerBase)((Entity<PropertyCoupler>)coupler).Property).MotionType1 = PropertyCouplerBase.MotionType.ANGLE;
+			}
+			else
+			{
+				((PropertyCouplerBase)((Entity<PropertyCoupler>)coupler).Property).MotionType1 = PropertyCouplerBase.MotionType.DISTANCE;
+			}
+			if ("Revolute" == ((CouplerBase<PropertyCoupler>)coupler).JointType2.ToString())
+			{
+				((PropertyCouplerBase)((Entity<PropertyCoupler>)coupler).Property).MotionType2 = PropertyCouplerBase.MotionType.ANGLE;
+			}
+			else
+			{
+				((PropertyCouplerBase)((Entity<PropertyCoupler>)coupler).Property).MotionType2 = PropertyCouplerBase.MotionType.DISTANCE;
+			}
+			if ("Revolute" == coupler.JointType3.ToString())
+			{
+				((Entity<PropertyCoupler>)coupler).Property.MotionType3 = PropertyCouplerBase.MotionType.ANGLE;
+			}
+			else
+			{
+				((Entity<PropertyCoupler>)coupler).Property.MotionType3 = PropertyCouplerBase.MotionType.DISTANCE;
+			}
+			return true;
+		}
+	}
+}
