@@ -36,8 +36,8 @@ namespace IXRANEX.Managed.DAFUL.Builder.Constraints
 		protected override bool OnPostBuild(ObjectBase obCreated, Document doc)
 		{
 			// The mirror check runs before base.OnPostBuild, so a rejected pick never reaches the
-			// base build.
-			if (base.CurrentSymmetric != 0)
+			// base build. It covers two picked joints; a three-joint builder checks all three itself.
+			if (base.CurrentSymmetric != 0 && Parameters.Count == 2)
 			{
 				// On the RIGHT side, no joint name may contain ":R" and at least one must contain
 				// ":L". Otherwise the rule flips: no ":L" and at least one ":R".

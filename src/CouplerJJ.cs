@@ -19,9 +19,8 @@ namespace IXRANEX.Managed.DAFUL.Builder.Constraints
 			Coupler coupler = (Coupler)(object)obCreated;
 			// Fixes the count at 2 so that only Joint1 and Joint2 are read.
 			coupler.NumOfJoint = 2;
-			// Each joint's motion type is either ANGLE or DISTANCE, chosen from the string form of
-			// that joint's type value.
-			if ("Revolute" == ((CouplerBase<PropertyCoupler>)coupler).JointType1.ToString())
+			// Each joint's motion type is ANGLE for a revolute joint (kind code 1), else DISTANCE.
+			if (1 == ((CouplerBase<PropertyCoupler>)coupler).JointType1)
 			{
 				((PropertyCouplerBase)((Entity<PropertyCoupler>)coupler).Property).MotionType1 = PropertyCouplerBase.MotionType.ANGLE;
 			}
@@ -29,7 +28,7 @@ namespace IXRANEX.Managed.DAFUL.Builder.Constraints
 			{
 				((PropertyCouplerBase)((Entity<PropertyCoupler>)coupler).Property).MotionType1 = PropertyCouplerBase.MotionType.DISTANCE;
 			}
-			if ("Revolute" == ((CouplerBase<PropertyCoupler>)coupler).JointType2.ToString())
+			if (1 == ((CouplerBase<PropertyCoupler>)coupler).JointType2)
 			{
 				((PropertyCouplerBase)((Entity<PropertyCoupler>)coupler).Property).MotionType2 = PropertyCouplerBase.MotionType.ANGLE;
 			}

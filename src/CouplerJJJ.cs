@@ -21,9 +21,8 @@ namespace IXRANEX.Managed.DAFUL.Builder.Constraints
 
 		protected override bool OnPostBuild(ObjectBase obCreated, Document doc)
 		{
-			// Same mirror rule as the base, here applied to all three joints. The base check then
-			// runs again on joints 1 and 2 alone. So on the RIGHT side, a build whose only ":L"
-			// name is on joint 3 passes here but is rejected by the base.
+			// Same mirror rule as the base, here applied to all three joints. The base checks only
+			// when two joints are picked, so it does not run again on joints 1 and 2 alone.
 			if (base.CurrentSymmetric != 0)
 			{
 				if (base.CurrentSymmetric == SymmetricType.RIGHT)
@@ -82,9 +81,9 @@ namespace IXRANEX.Managed.DAFUL.Builder.Constraints
 			// Count is set to 3 only after Joint3 is stored, so a coupler never reports three
 			// joints while missing the third.
 			coupler.NumOfJoint = 3;
-			// Motion types for all three joints follow the same string test as the two-joint
+			// Motion types for all three joints follow the same kind code test as the two-joint
 			// builder.
-			if ("Revolute" == ((CouplerBase<PropertyCoupler>)coupler).JointType1.ToString())
+			if (1 == ((CouplerBase<PropertyCoupler>)coupler).JointType1)
 			{
 				((PropertyCouplerBase)((Entity<PropertyCoupler>)coupler).Property).MotionType1 = PropertyCouplerBase.MotionType.ANGLE;
 			}
@@ -92,7 +91,7 @@ namespace IXRANEX.Managed.DAFUL.Builder.Constraints
 			{
 				((PropertyCouplerBase)((Entity<PropertyCoupler>)coupler).Property).MotionType1 = PropertyCouplerBase.MotionType.DISTANCE;
 			}
-			if ("Revolute" == ((CouplerBase<PropertyCoupler>)coupler).JointType2.ToString())
+			if (1 == ((CouplerBase<PropertyCoupler>)coupler).JointType2)
 			{
 				((PropertyCouplerBase)((Entity<PropertyCoupler>)coupler).Property).MotionType2 = PropertyCouplerBase.MotionType.ANGLE;
 			}
@@ -100,7 +99,7 @@ namespace IXRANEX.Managed.DAFUL.Builder.Constraints
 			{
 				((PropertyCouplerBase)((Entity<PropertyCoupler>)coupler).Property).MotionType2 = PropertyCouplerBase.MotionType.DISTANCE;
 			}
-			if ("Revolute" == coupler.JointType3.ToString())
+			if (1 == coupler.JointType3)
 			{
 				((Entity<PropertyCoupler>)coupler).Property.MotionType3 = PropertyCouplerBase.MotionType.ANGLE;
 			}

@@ -34,6 +34,8 @@ namespace Constraints.Tests
 			Assert.Equal(1, coupler.JointType1);
 			Assert.Equal(2, coupler.JointType2);
 			Assert.Equal(2, coupler.NumOfJoint);
+			Assert.Equal(PropertyCouplerBase.MotionType.ANGLE, coupler.Property.MotionType1);
+			Assert.Equal(PropertyCouplerBase.MotionType.DISTANCE, coupler.Property.MotionType2);
 		}
 
 		[Fact]
@@ -52,6 +54,7 @@ namespace Constraints.Tests
 			Assert.Equal(new int[] { 1, 2, 3 }, new int[] { coupler.JointType1, coupler.JointType2, coupler.JointType3 });
 			Assert.Same(screw, coupler.Joint3);
 			Assert.Equal(3, coupler.NumOfJoint);
+			Assert.Equal(new PropertyCouplerBase.MotionType[] { PropertyCouplerBase.MotionType.ANGLE, PropertyCouplerBase.MotionType.DISTANCE, PropertyCouplerBase.MotionType.DISTANCE }, new PropertyCouplerBase.MotionType[] { coupler.Property.MotionType1, coupler.Property.MotionType2, coupler.Property.MotionType3 });
 		}
 
 		[Theory]
@@ -83,6 +86,9 @@ namespace Constraints.Tests
 		[InlineData(SymmetricType.LEFT, true, "A", "B:R")]
 		[InlineData(SymmetricType.LEFT, false, "A:L", "B:R")]
 		[InlineData(SymmetricType.LEFT, false, "A", "B")]
+		[InlineData(SymmetricType.RIGHT, true, "A", "B", "C:L")]
+		[InlineData(SymmetricType.LEFT, true, "A", "B", "C:R")]
+		[InlineData(SymmetricType.RIGHT, false, "A", "B", "C:R")]
 		public void MirrorRule_AcceptsOrRefusesJointNames(SymmetricType side, bool built, params string[] names)
 		{
 			Coupler<Coupler, PropertyCoupler> builder = names.Length == 3 ? new CouplerJJJ() : new CouplerJJ();
