@@ -16,7 +16,7 @@ namespace IXRANEX.Managed.DAFUL.Builder.Constraints
 			{
 				return false;
 			}
-			ConnectorBase<TProp> connector = (ConnectorBase<TProp>)(object)obCreated;
+			ConnectorBase<TProp> connector = (ConnectorBase<TProp>)obCreated;
 			connector.BaseBody = ((PickedObject)Parameters[0]).Object;
 			connector.ActionBody = ((PickedObject)Parameters[1]).Object;
 			int index = 2;

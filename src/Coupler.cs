@@ -72,7 +72,7 @@ namespace IXRANEX.Managed.DAFUL.Builder.Constraints
 			{
 				return false;
 			}
-			CouplerBase<TProp> couplerBase = (CouplerBase<TProp>)(object)obCreated;
+			CouplerBase<TProp> couplerBase = (CouplerBase<TProp>)obCreated;
 			// Each picked joint must implement ICouplerComponent, or the 'as' cast yields null and
 			// GetJointType throws.
 			ICouplerComponent component1 = CurrentJoint1 as ICouplerComponent;

@@ -16,25 +16,25 @@ namespace IXRANEX.Managed.DAFUL.Builder.Constraints
 			{
 				return false;
 			}
-			Coupler coupler = (Coupler)(object)obCreated;
+			Coupler coupler = (Coupler)obCreated;
 			// Fixes the count at 2 so that only Joint1 and Joint2 are read.
 			coupler.NumOfJoint = 2;
 			// Each joint's motion type is ANGLE for a revolute joint (kind code 1), else DISTANCE.
-			if (1 == ((CouplerBase<PropertyCoupler>)coupler).JointType1)
+			if (1 == coupler.JointType1)
 			{
-				((PropertyCouplerBase)((Entity<PropertyCoupler>)coupler).Property).MotionType1 = PropertyCouplerBase.MotionType.ANGLE;
+				coupler.Property.MotionType1 = PropertyCouplerBase.MotionType.ANGLE;
 			}
 			else
 			{
-				((PropertyCouplerBase)((Entity<PropertyCoupler>)coupler).Property).MotionType1 = PropertyCouplerBase.MotionType.DISTANCE;
+				coupler.Property.MotionType1 = PropertyCouplerBase.MotionType.DISTANCE;
 			}
-			if (1 == ((CouplerBase<PropertyCoupler>)coupler).JointType2)
+			if (1 == coupler.JointType2)
 			{
-				((PropertyCouplerBase)((Entity<PropertyCoupler>)coupler).Property).MotionType2 = PropertyCouplerBase.MotionType.ANGLE;
+				coupler.Property.MotionType2 = PropertyCouplerBase.MotionType.ANGLE;
 			}
 			else
 			{
-				((PropertyCouplerBase)((Entity<PropertyCoupler>)coupler).Property).MotionType2 = PropertyCouplerBase.MotionType.DISTANCE;
+				coupler.Property.MotionType2 = PropertyCouplerBase.MotionType.DISTANCE;
 			}
 			return true;
 		}

@@ -57,7 +57,7 @@ namespace IXRANEX.Managed.DAFUL.Builder.Constraints
 			{
 				return false;
 			}
-			Coupler coupler = (Coupler)(object)obCreated;
+			Coupler coupler = (Coupler)obCreated;
 			ICouplerComponent component3 = CurrentJoint3 as ICouplerComponent;
 			// Third joint's kind code uses the same mapping as the base: Revolute 1, Prismatic 2,
 			// Screw 3, other 0.
@@ -83,29 +83,29 @@ namespace IXRANEX.Managed.DAFUL.Builder.Constraints
 			coupler.NumOfJoint = 3;
 			// Motion types for all three joints follow the same kind code test as the two-joint
 			// builder.
-			if (1 == ((CouplerBase<PropertyCoupler>)coupler).JointType1)
+			if (1 == coupler.JointType1)
 			{
-				((PropertyCouplerBase)((Entity<PropertyCoupler>)coupler).Property).MotionType1 = PropertyCouplerBase.MotionType.ANGLE;
+				coupler.Property.MotionType1 = PropertyCouplerBase.MotionType.ANGLE;
 			}
 			else
 			{
-				((PropertyCouplerBase)((Entity<PropertyCoupler>)coupler).Property).MotionType1 = PropertyCouplerBase.MotionType.DISTANCE;
+				coupler.Property.MotionType1 = PropertyCouplerBase.MotionType.DISTANCE;
 			}
-			if (1 == ((CouplerBase<PropertyCoupler>)coupler).JointType2)
+			if (1 == coupler.JointType2)
 			{
-				((PropertyCouplerBase)((Entity<PropertyCoupler>)coupler).Property).MotionType2 = PropertyCouplerBase.MotionType.ANGLE;
+				coupler.Property.MotionType2 = PropertyCouplerBase.MotionType.ANGLE;
 			}
 			else
 			{
-				((PropertyCouplerBase)((Entity<PropertyCoupler>)coupler).Property).MotionType2 = PropertyCouplerBase.MotionType.DISTANCE;
+				coupler.Property.MotionType2 = PropertyCouplerBase.MotionType.DISTANCE;
 			}
 			if (1 == coupler.JointType3)
 			{
-				((Entity<PropertyCoupler>)coupler).Property.MotionType3 = PropertyCouplerBase.MotionType.ANGLE;
+				coupler.Property.MotionType3 = PropertyCouplerBase.MotionType.ANGLE;
 			}
 			else
 			{
-				((Entity<PropertyCoupler>)coupler).Property.MotionType3 = PropertyCouplerBase.MotionType.DISTANCE;
+				coupler.Property.MotionType3 = PropertyCouplerBase.MotionType.DISTANCE;
 			}
 			return true;
 		}
