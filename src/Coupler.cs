@@ -43,12 +43,12 @@ namespace IXRANEX.Managed.DAFUL.Builder.Constraints
 				// ":L". Otherwise the rule flips: no ":L" and at least one ":R".
 				if (base.CurrentSymmetric == SymmetricType.RIGHT)
 				{
-					if (((INamed)(object)CurrentJoint1).Name.Contains(":R") || ((INamed)(object)CurrentJoint2).Name.Contains(":R"))
+					if (((INamed)CurrentJoint1).Name.Contains(":R") || ((INamed)CurrentJoint2).Name.Contains(":R"))
 					{
 						base.ErrorMessage = Resource.GetText("ID_INFORM_CouplerOnPostBuild");
 						return false;
 					}
-					if (!((INamed)(object)CurrentJoint1).Name.Contains(":L") && !((INamed)(object)CurrentJoint2).Name.Contains(":L"))
+					if (!((INamed)CurrentJoint1).Name.Contains(":L") && !((INamed)CurrentJoint2).Name.Contains(":L"))
 					{
 						base.ErrorMessage = Resource.GetText("ID_INFORM_CouplerOnPostBuild");
 						return false;
@@ -56,12 +56,12 @@ namespace IXRANEX.Managed.DAFUL.Builder.Constraints
 				}
 				else
 				{
-					if (((INamed)(object)CurrentJoint1).Name.Contains(":L") || ((INamed)(object)CurrentJoint2).Name.Contains(":L"))
+					if (((INamed)CurrentJoint1).Name.Contains(":L") || ((INamed)CurrentJoint2).Name.Contains(":L"))
 					{
 						base.ErrorMessage = Resource.GetText("ID_INFORM_CouplerOnPostBuild");
 						return false;
 					}
-					if (!((INamed)(object)CurrentJoint1).Name.Contains(":R") && !((INamed)(object)CurrentJoint2).Name.Contains(":R"))
+					if (!((INamed)CurrentJoint1).Name.Contains(":R") && !((INamed)CurrentJoint2).Name.Contains(":R"))
 					{
 						base.ErrorMessage = Resource.GetText("ID_INFORM_CouplerOnPostBuild");
 						return false;
